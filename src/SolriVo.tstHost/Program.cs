@@ -1,5 +1,4 @@
 using System;
-using SolriVo.Core.Properties;
 using SolriVo.Core.Services;
 using SolriVo.Core.Services.EspritApiFactory;
 using SolriVo.Core.Services.LoggingService;

@@ -1,0 +1,7 @@
+namespace SolriVo.Core.Services.LoggingService
+{
+    public interface ILoggingService
+    {
+        void SetLoggingProvider(ILogger logger);
+    }
+}

@@ -1,0 +1,11 @@
+namespace SolriVo.Core.Services.WcfHostService
+{
+    public interface IWcfHostService
+    {
+        int Port { get; set; }
+
+        void Start();
+
+        void Stop();
+    }
+}
