@@ -99,23 +99,3 @@ namespace SolriVo.tstHost.Services.LoggingService.InfraLogWriter
         #endregion
     }
 }
-namespace SolriVo.tstHost.Services.LoggingService.InfraLogWriter
-{
-    public class RollingFileWriter : LogWriter
-    {
-        public RollingFileWriter(string fileName) : base(fileName, 5242880)
-        {
-        }
-    }
-}
-namespace SolriVo.tstHost.Services.LoggingService.InfraLogWriter
-{
-    [Flags]
-    public enum Severity
-    {
-        Informational = 1,
-        Warning       = 2,
-        Error         = 4,
-        Fatal         = 8
-    };
-}
